@@ -13,7 +13,7 @@ namespace AccTimeBenchmark
         static public Scenario Read(string fileName)
         {
             Scenario sc = new Scenario();
-            StreamReader sr = new StreamReader(File.OpenRead(fileName));
+            using StreamReader sr = new StreamReader(File.OpenRead(fileName));
             while (!sr.EndOfStream)
             {
                 string curLine = sr.ReadLine();

@@ -32,8 +32,7 @@ namespace AccTimeBenchmark
                 // Queue depth above 32 becomes 32; smaller or negative values pass through
                 // unchanged.
                 if(t>32) t = 32;
-                var testline = new Scenario.TestLine(list.ToArray(), x, y, t);
-                sc.TestLines.Add(testline);
+                sc.TestLines.Add(new Scenario.TestLine(list.ToArray(), x, y, t));
             }
             return sc;
         }

@@ -28,11 +28,11 @@ namespace AccTimeBenchmark
                 }
                 float x = float.Parse(data[10]);
                 float y = float.Parse(data[11]);
-                int t = int.Parse(data[12]);
+                int queueDepth = int.Parse(data[12]);
                 // Queue depth above 32 becomes 32; smaller or negative values pass through
                 // unchanged.
-                if(t>32) t = 32;
-                sc.TestLines.Add(new Scenario.TestLine(list.ToArray(), x, y, t));
+                if(queueDepth>32) queueDepth = 32;
+                sc.TestLines.Add(new Scenario.TestLine(list.ToArray(), x, y, queueDepth));
             }
             return sc;
         }
